@@ -24,7 +24,7 @@ namespace LandeNia
     /// <summary>
     /// Description of SmdClient.
     /// </summary>
-    public class SmdClient : Form
+    public partial class SmdClient : Form
     {
         /// <summary>
         /// Constants
@@ -961,6 +961,7 @@ namespace LandeNia
                                             /// Function POint to Clear Any Previous Attendance Registrations
                                             /// Created : APR-08-2020
                                             particiapantInfo.ParticipantApptendanceDetails.Clear();
+                                            attendanceRegistration.LoadAttendanceRegistratioData(particiapantInfo);
                                         }
 #endregion
                                         break;
@@ -1159,12 +1160,12 @@ namespace LandeNia
                             }
                         }
                     }
-                    else
-                    {
-                        // No IPv4 address was among the resolved ones.
-                        DisplayString("An invalid IP address was entered.");
-                        activityLogListView.Columns[0].Width = activityLogListView.Width - 5;
-                    }
+                }
+                else
+                {
+                    // No IPv4 address was among the resolved ones.
+                    DisplayString("An invalid IP address was entered.");
+                    activityLogListView.Columns[0].Width = activityLogListView.Width - 5;
                 }
             }
             catch (SocketException sockEx)
@@ -3186,6 +3187,13 @@ namespace LandeNia
                     DisplayString(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString() + " : Connection not establishied with the QUANERA-SW server.");
                     activityLogListView.Columns[0].Width = activityLogListView.Width - 5;
                     radioBtnGroupSpeechTime.Checked = false;
+                }
+            }
+            else
+            {
+                if (groupSpeechTimerForm != null)
+                {
+                    groupSpeechTimerForm.Close();
                 }
             }
         }
