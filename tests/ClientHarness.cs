@@ -105,14 +105,22 @@ namespace LandeNia.Tests
         {
             foreach (string number in numbers)
             {
-                string text = File.ReadAllText(Directory.GetFiles(MessagesFolder, number + "-*.xml").Single());
-                string topic = System.Xml.Linq.XElement.Parse(text).Attribute("Topic").Value;
-                SendRaw(Frame((int)Enum.Parse(typeof(EnumTopic), topic), Encoding.Unicode.GetBytes(text)));
-                // Each message is logged before it is handled, so its handling has begun once the
-                // next one is read.
-                Thread.Sleep(150);
+                SendXml(Message(number));
             }
             Settle();
+        }
+
+        /// <summary>
+        /// Sends a message text under the topic that its root element names.
+        /// </summary>
+        public void SendXml(string text)
+        {
+            string topic = System.Xml.Linq.XElement.Parse(text).Attribute("Topic").Value;
+            int logged = Log().Count(line => line.EndsWith(text));
+            SendRaw(Frame((int)Enum.Parse(typeof(EnumTopic), topic), Encoding.Unicode.GetBytes(text)));
+            // The read loop logs each message before it handles it.
+            Assert.True(WaitFor(() => Log().Count(line => line.EndsWith(text)) > logged), "message not logged");
+            Thread.Sleep(100);
         }
 
         public static string MessagesFolder
