@@ -52,7 +52,7 @@ namespace LandeNia
         /// Remaining group speech time in milliseconds as mm:ss, or h:mm:ss where it has hours,
         /// with a leading "-" once it is past zero; blank for a group without a limit.
         /// </summary>
-        internal static string FormatGroupSpeechTime(long milliseconds)
+        private static string FormatGroupSpeechTime(long milliseconds)
         {
             if (milliseconds == Int64.MaxValue)
             {

@@ -79,7 +79,7 @@ namespace LandeNia
         /// <summary>
         /// Remaining speech time in milliseconds as mm:ss, with a leading "-" once it is past zero.
         /// </summary>
-        internal static string FormatSpeechTime(long milliseconds)
+        private static string FormatSpeechTime(long milliseconds)
         {
             TimeSpan remaining = TimeSpan.FromMilliseconds(Math.Abs(milliseconds));
             string time = string.Format(CultureInfo.InvariantCulture, "{0:00}:{1:00}", (int)remaining.TotalMinutes, remaining.Seconds);
