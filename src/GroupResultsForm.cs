@@ -69,7 +69,7 @@ namespace LandeNia
                 {
                     foreach (AnswerContainer answer in votingResults.Answers)
                     {
-                        dtIntermediateIndvResults.Columns.Add(answer.AnswerText, typeof(int));
+                        dtIntermediateIndvResults.Columns.Add(answer.AnswerText, typeof(int)).DefaultValue = 0;
                     }
                 }
                 dtIntermediateIndvResults.PrimaryKey = new DataColumn[] { dtIntermediateIndvResults.Columns[GroupColumnName] };
@@ -84,7 +84,7 @@ namespace LandeNia
         {
             lock (resultsLock)
             {
-                if (dtIntermediateIndvResults == null)
+                if (dtIntermediateIndvResults == null || dtIntermediateIndvResults.Columns.Count == 0)
                 {
                     CreateDtIntermediateTable();
                 }
@@ -104,13 +104,6 @@ namespace LandeNia
                     {
                         row = dtIntermediateIndvResults.NewRow();
                         row[GroupColumnName] = cast.Participant.Group.Name;
-                        foreach (AnswerContainer answer in votingData.Answers)
-                        {
-                            if (dtIntermediateIndvResults.Columns.Contains(answer.AnswerText))
-                            {
-                                row[answer.AnswerText] = 0;
-                            }
-                        }
                         dtIntermediateIndvResults.Rows.Add(row);
                     }
                     AnswerContainer castAnswer = votingData.Answers.Find(answer => answer.Id == cast.AnswerId);
@@ -157,25 +150,11 @@ namespace LandeNia
         }
 
         /// <summary>
-        /// Shows the remaining voting time.
+        /// Shows the remaining voting time, with the voting's subject.
         /// </summary>
         public void UpdateRemainingVotingTime(SMDVotingData votingData)
         {
-            // Calls that arrive after the screen has been disposed do nothing.
-            if (this.IsDisposed)
-            {
-                return;
-            }
-            if (this.InvokeRequired)
-            {
-                // Calls from other threads are re-posted to the UI thread.
-                this.BeginInvoke(new VotingDataDelegate(UpdateRemainingVotingTime), new object[] { votingData });
-                return;
-            }
-            if (votingData != null && votingData.VotingData != null)
-            {
-                header.ShowVotingTimeLimit(votingData.VotingData.RemainingVotingTime);
-            }
+            ShowHeader(votingData);
         }
 
         public void UpdateHeaderDateAndTime()
@@ -188,12 +167,14 @@ namespace LandeNia
 
         private void ShowHeader(SMDVotingData votingData)
         {
+            // Calls that arrive after the screen has been disposed do nothing.
             if (this.IsDisposed)
             {
                 return;
             }
             if (this.InvokeRequired)
             {
+                // Calls from other threads are re-posted to the UI thread.
                 this.BeginInvoke(new VotingDataDelegate(ShowHeader), new object[] { votingData });
                 return;
             }

@@ -87,23 +87,11 @@ namespace LandeNia
         }
 
         /// <summary>
-        /// Shows the remaining voting time.
+        /// Shows the remaining voting time, with the voting's subject.
         /// </summary>
         public void UpdateRemainingVotingTime(SMDVotingData votingData)
         {
-            if (this.IsDisposed)
-            {
-                return;
-            }
-            if (this.InvokeRequired)
-            {
-                this.BeginInvoke(new VotingDataDelegate(UpdateRemainingVotingTime), new object[] { votingData });
-                return;
-            }
-            if (votingData != null && votingData.VotingData != null)
-            {
-                header.ShowVotingTimeLimit(votingData.VotingData.RemainingVotingTime);
-            }
+            UpdateHeaderData(votingData);
         }
 
         public void UpdateHeaderDateAndTime()
