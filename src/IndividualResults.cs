@@ -217,9 +217,10 @@ namespace LandeNia
 
         private void IndividualResults_Disposed(object sender, EventArgs e)
         {
-            // The lists stay with SmdClient when the screen is gone, so the screen lets go of
-            // them and their changes no longer reach its grids.
+            // The lists stay with SmdClient when the screen is gone, and SmdClient binds them to
+            // it again, so the grid lets go of its binding and their changes no longer reach it.
             indvResultsBindingSource.DataSource = null;
+            dgvIndvResults.DataSource = null;
         }
     }
 }

@@ -39,6 +39,26 @@ namespace LandeNia.Tests
         }
 
         [Fact]
+        public void IndividualResultsKeepAllRowsWhileTheTotalScreenIsShown()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                session.Send(Meeting);
+                session.Send("18");
+                IndividualResults results = session.Open<IndividualResults>("radioBtnIndvResults");
+                session.Send("19");
+                Assert.True(ClientSession.WaitFor(() => Rows(session, results).Length == 2));
+
+                // The closed individual screen must not hold up the results that arrive meanwhile.
+                session.Open<TotalVotingResultsForm>("radioBtnTotalResults");
+                session.Send("20", "23");
+                IndividualResults reopened = session.Open<IndividualResults>("radioBtnIndvResults");
+                Assert.True(ClientSession.WaitFor(() => Rows(session, reopened).Length == 5));
+                AssertFinalResults(session, reopened);
+            }
+        }
+
+        [Fact]
         public void VotingCountdownHoldsAndResumes()
         {
             using (ClientSession session = new ClientSession())
