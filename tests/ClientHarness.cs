@@ -44,12 +44,24 @@ namespace LandeNia.Tests
 
         public static T Run<T>(Func<T> function)
         {
-            return (T)marshal.Invoke(function);
+            return (T)Wait(marshal.BeginInvoke(function));
         }
 
         public static void Run(Action action)
         {
-            marshal.Invoke(action);
+            Wait(marshal.BeginInvoke(action));
+        }
+
+        /// <summary>
+        /// A UI thread that does not answer fails the test rather than holding up the whole run.
+        /// </summary>
+        private static object Wait(IAsyncResult call)
+        {
+            if (!call.AsyncWaitHandle.WaitOne(30000))
+            {
+                throw new TimeoutException("The UI thread did not answer within 30 s.");
+            }
+            return marshal.EndInvoke(call);
         }
     }
 
@@ -81,7 +93,9 @@ namespace LandeNia.Tests
         public void Connect()
         {
             Click("127.0.0.1", Port);
-            Server = listener.AcceptSocket();
+            System.Threading.Tasks.Task<Socket> accepted = listener.AcceptSocketAsync();
+            Assert.True(accepted.Wait(5000), "the client did not connect");
+            Server = accepted.Result;
             Assert.True(WaitForLog("Connection established"), "no connection");
         }
 
@@ -185,10 +199,11 @@ namespace LandeNia.Tests
 
         public static bool WaitFor(Func<bool> condition, int milliseconds = 5000)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            // A stopwatch, unlike the clock, does not jump when the machine's time is set.
+            System.Diagnostics.Stopwatch waited = System.Diagnostics.Stopwatch.StartNew();
             while (!condition())
             {
-                if (DateTime.Now > end)
+                if (waited.ElapsedMilliseconds > milliseconds)
                 {
                     return false;
                 }
