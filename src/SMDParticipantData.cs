@@ -26,12 +26,12 @@ namespace LandeNia
             ParticipantApptendanceDetails.PrimaryKey = new DataColumn[] { ParticipantApptendanceDetails.Columns["Participant_Id"] };
         }
         /// <summary>
-        /// Updates the row of a nonzero id already in the table, otherwise tries to add a new row;
-        /// an existing id with no ParticipantData changes nothing.
+        /// Updates the row of an id already in the table, otherwise adds a new row; a participant
+        /// with no ParticipantData changes nothing.
         /// </summary>
         public void AddRowtoParticipantAttendanceDetails(ParticipantContainer participant)
         {
-            if (participant.Id != 0 && ParticipantApptendanceDetails.Rows.Contains(participant.Id))
+            if (ParticipantApptendanceDetails.Rows.Contains(participant.Id))
             {
                 if (participant.ParticipantData != null)
                 {
@@ -48,7 +48,7 @@ namespace LandeNia
                     }
                 }                    
             }
-            else
+            else if (participant.ParticipantData != null)
             {
                 row = ParticipantApptendanceDetails.NewRow();
                 // With seat data present, only Delegate or Chairman seats get a row; any other

@@ -55,12 +55,19 @@ namespace LandeNia.Tests
             data.AddRowtoParticipantAttendanceDetails(Participant(1, "Delegate", true));
             data.AddRowtoParticipantAttendanceDetails(Participant(2, "Interpreter", true));
             data.AddRowtoParticipantAttendanceDetails(Participant(3, null, false));
+            data.AddRowtoParticipantAttendanceDetails(Participant(0, "Delegate", false));
+            data.AddRowtoParticipantAttendanceDetails(Participant(0, "Chairman", true));
+            ParticipantContainer withoutData = Participant(4, "Delegate", true);
+            withoutData.ParticipantData = null;
+            data.AddRowtoParticipantAttendanceDetails(withoutData);
             DataRowCollection rows = data.ParticipantApptendanceDetails.Rows;
-            // An existing id is updated, not added again; a seat type other than Delegate or
-            // Chairman adds no row; a participant without seat data is added.
-            Assert.Equal(new[] { "1", "3" }, rows.Cast<DataRow>().Select(row => (string)row["Participant_Id"]));
+            // An existing id, 0 as well, is updated, not added again; a seat type other than
+            // Delegate or Chairman, or no participant data, adds no row; a participant without
+            // seat data is added.
+            Assert.Equal(new[] { "1", "3", "0" }, rows.Cast<DataRow>().Select(row => (string)row["Participant_Id"]));
             Assert.Equal("true", rows[0]["Attendance_Status"]);
             Assert.Equal("Ann  Lee", rows[1]["Participant_Name"]);
+            Assert.Equal("true", rows[2]["Attendance_Status"]);
         }
 
         private static ParticipantContainer Participant(int id, string seatType, bool present)

@@ -1,5 +1,6 @@
 using System.Linq;
 using LandeNia.Collections;
+using LandeNia.TraceListeners.Data;
 using Xunit;
 
 namespace LandeNia.Tests
@@ -46,6 +47,11 @@ namespace LandeNia.Tests
 
                 SystemActivity system = client.DeserializeObject<SystemActivity>(ClientSession.Message("27"));
                 Assert.Equal(EnumActivityType.SystemStopped, system.Type);
+
+                // Written out again, a message starts with its XML, without a byte order mark.
+                Assert.Equal("MeetingStarted", System.Xml.Linq.XElement.Parse(meeting.GetXmlString()).Attribute("Type").Value);
+                VotingResultsContainer results = new VotingResultsContainer();
+                Assert.Same(results.CreateAndAddIndividualResults(participant.Participant, 2), Assert.Single(results.IndividualResults));
             }
             finally
             {

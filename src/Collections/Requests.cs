@@ -56,7 +56,7 @@ namespace LandeNia.Collections
         public bool IsResponse
         {
             get { return isResponse; }
-            set { isResponse = value; NotifyPropertyChanged("Request"); }
+            set { isResponse = value; NotifyPropertyChanged("IsResponse"); }
         }
         
         

@@ -32,14 +32,14 @@ namespace LandeNia.Collections
         public bool IsSpecialStation
         {
             get { return isSpecialStation; }
-            set { isSpecialStation = value; NotifyPropertyChanged("Speaker"); }
+            set { isSpecialStation = value; NotifyPropertyChanged("IsSpecialStation"); }
         }
         
 
         public string Speakers
         {
             get { return speakers; }
-            set { speakers = value; NotifyPropertyChanged("Speaker"); }
+            set { speakers = value; NotifyPropertyChanged("Speakers"); }
         }
         
 

@@ -5,8 +5,8 @@ using System.Diagnostics.CodeAnalysis;
 namespace LandeNia.TraceListeners.Data
 {
     /// <summary>
-    /// Groups the individual, total and per-group results of one voting. Both lists and the total
-    /// stay null until assigned, since no member here creates them.
+    /// Groups the individual, total and per-group results of one voting. The lists and the total
+    /// stay null until assigned; CreateAndAddIndividualResults creates the individual list.
     /// </summary>
     [ System.Reflection.Obfuscation ]
     [ XmlRoot( ElementName = "VotingResultsContainer", IsNullable = false ) ]
@@ -62,7 +62,14 @@ namespace LandeNia.TraceListeners.Data
         public VotingIndividualResultContainer CreateAndAddIndividualResults(
                                                               ParticipantContainer participant, int answerId )
         {
-            return new VotingIndividualResultContainer { Participant = participant, AnswerId = answerId };
+            if ( _votingIndividualResults == null )
+            {
+                _votingIndividualResults = new List< VotingIndividualResultContainer >();
+            }
+
+            VotingIndividualResultContainer individualResult = new VotingIndividualResultContainer { Participant = participant, AnswerId = answerId };
+            _votingIndividualResults.Add( individualResult );
+            return individualResult;
         }
 
         private List< VotingIndividualResultContainer > _votingIndividualResults;
