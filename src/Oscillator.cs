@@ -136,17 +136,16 @@ namespace LandeNia
 		private static void OnTimerTick(object arg)
 		{
 			// Raise only the 4Hz tick, the 1Hz tick is to be raised every fourth tick.
-			fourHzOccuranceCounter++;
-
 			// On the fourth, eighth and later ticks, the 1 Hz event fires before that tick's 4 Hz
-			// event.
-			if (fourHzOccuranceCounter >= 4)
+			// event. The counter changes atomically, so callbacks that overlap on pool threads
+			// each count once, and only the one that reaches a multiple of 4 fires the 1 Hz.
+			if (Interlocked.Increment(ref fourHzOccuranceCounter) % 4 == 0)
 			{
 				// Ticked 4 times - fire the 1Hz.
 				EventsHelper.FireEvent(oneHzTick, new object[] { timer, new EventArgs() });
 
-				// Reset the occurance counter.
-				fourHzOccuranceCounter = 0;
+				// Reset the occurance counter, keeping any tick counted meanwhile.
+				Interlocked.Add(ref fourHzOccuranceCounter, -4);
 			}
 
 			// Every tick fires the 4Hz.

@@ -170,6 +170,7 @@ namespace LandeNia
         private delegate void ClearGroupSpeechTimeListDelegate();
         public delegate void ClearPreviousResultsDelegate();
         public delegate void UpdatedDataSourceForIndvResultsDelegate();
+        public delegate void AddOrUpdateInterimResultsDelegate(SMDVotingData votingIndvResults);
         private delegate void ClearIndvResultsDataSourceDelegate();
 
         /// <summary>
@@ -381,8 +382,15 @@ namespace LandeNia
                     // old connection is left on display.
                     ClearRequestList();
                     ClearSpeakersList();
+                    ClearGroupSpeechTimes();
                     ClearIndvResultsDataSource();
                     CloseAllScreens();
+                    // The clocks of the old connection stop with it. The next connection starts
+                    // them again.
+                    smdTimer.Stop();
+                    votingTimeLimitTimer.Stop();
+                    Oscillator.OneHzTick -= new EventHandler(MicrophoneStatusTimer_Tick);
+                    groupSpeechLimitTimer.Elapsed -= new ElapsedEventHandler(GroupSpeechTimer_Tick);
                 }
             }
         }
@@ -461,12 +469,12 @@ namespace LandeNia
                         {
                             // Each message is an 8-byte header followed by a body. The header
                             // holds a 4-byte topic and a 4-byte body length in bytes. The header
-                            // is read only when more than 8 bytes are buffered, so a header
-                            // arriving on its own waits until at least one more byte is available.
-                            if (conn.Available > 8)
+                            // is read once all 8 of its bytes are buffered, so a message with an
+                            // empty body is handled as soon as it arrives.
+                            if (conn.Available >= 8)
                             {
                                 byte[] lb = new byte[8];
-                                // Available is above 8, so the whole header is already in the
+                                // Available is at least 8, so the whole header is already in the
                                 // socket buffer and this single Receive fills lb.
                                 int rcv = conn.Receive(lb, 8, SocketFlags.None);
                                 // BitConverter reads in the machine's byte order, which is
@@ -669,7 +677,7 @@ namespace LandeNia
                                                                 // once per interim message. VotingStopped and
                                                                 // VotingOnHold replace it with the number of
                                                                 // individual results.
-                                                                interMediateResults++;
+                                                                Interlocked.Increment(ref interMediateResults);
                                                             });
                                                         }
                                                         else
@@ -687,6 +695,9 @@ namespace LandeNia
                                                 // result processed after this line is ignored (see
                                                 // the check in VotingInterimResult).
                                                 votingStopped = true;
+                                                // The handler is detached as on hold, so the next
+                                                // VotingStarted attaches only one.
+                                                votingTimeLimitTimer.Elapsed -= new ElapsedEventHandler(VotingTimer_Tick);
                                                 votingTimeLimitTimer.Stop();
                                                 // Results from the stop message replace the stored
                                                 // ones only when they are present and non-empty.
@@ -1006,7 +1017,9 @@ namespace LandeNia
                                                             RemoveCharimanMicPhoneStatus(seatActivity.Seat.Id);
                                                         }
                                                     }
-                                                    else if (!seatActivity.Seat.SeatData.IsSpecialStation)
+                                                    // A seat without participant data has no speech
+                                                    // time to update.
+                                                    else if (!seatActivity.Seat.SeatData.IsSpecialStation && seatActivity.Seat.Participant != null && seatActivity.Seat.Participant.ParticipantData != null)
                                                     {
                                                         bool _isTimerStarted = false;
                                                         // A delegate's countdown runs only when the
@@ -1165,7 +1178,7 @@ namespace LandeNia
                 {
                     // No IPv4 address was among the resolved ones.
                     DisplayString("An invalid IP address was entered.");
-                    activityLogListView.Columns[0].Width = activityLogListView.Width - 5;
+                    activityLogUpdater.ReportActivity(() => activityLogListView.Columns[0].Width = activityLogListView.Width - 5);
                 }
             }
             catch (SocketException sockEx)
@@ -1180,10 +1193,15 @@ namespace LandeNia
             }
             finally
             {
-                // On every exit path the connection is marked closed and the socket is closed.
-                // Error exits do not update the window.
+                // On every exit path the connection is marked closed and the socket is closed. An
+                // error exit, which leaves terminate unset, also resets the window.
+                bool errorExit = connectionStatus && !terminate.WaitOne(0);
                 connectionStatus = false;
                 conn.Close();
+                if (errorExit)
+                {
+                    UpdateUserInterfaceState();
+                }
             }
         }
         #endregion
@@ -1222,6 +1240,12 @@ namespace LandeNia
         #region DisplayString
         private void DisplayString(String log)
         {
+            // Calls after the window has been disposed do nothing, so the catch below cannot call
+            // this again and again.
+            if (this.IsDisposed)
+            {
+                return;
+            }
             try
             {
                 if (this.InvokeRequired)
@@ -2510,7 +2534,7 @@ namespace LandeNia
                                 /// Created : OCT-17-2019
                                 Spkr.MicrophoneActiveAndRunning = isTimerStarted;
                                 Spkr.SeatType = particpantActivity.Participant.Seat.SeatData.SeatType;
-                                Spkr.InitialRemSpeechTime = particpantActivity.Participant.ParticipantData.RemainingSpeechTime;
+                                Spkr.InitialRemSpeechTime = particpantActivity.Participant.ParticipantData.RemainingSpeechTime * 1000;
 
                                 // The stopwatch state of the participant's group is copied to
                                 // every group record with that name.
@@ -2883,13 +2907,13 @@ namespace LandeNia
                 this.BeginInvoke(new EventHandler(VotingTimer_Tick), new object[] { sender, e });
                 return;
             }
-            // The timer is stopped while the elapsed time is measured and then restarted, and the
-            // reference time is reset. Each tick then measures only the time since the previous
-            // one.
+            // The timer is stopped while the elapsed time is measured and then restarted. The
+            // reference time moves on by the whole seconds counted below, so the fraction left
+            // over is counted on a later tick.
             votingTimeLimitTimer.Stop();
             TimeSpan timeDiff = System.DateTime.Now.Subtract(votingLimitCurrentTime);
             votingTimeLimitTimer.Start();
-            votingLimitCurrentTime = System.DateTime.Now;
+            votingLimitCurrentTime = votingLimitCurrentTime.AddSeconds((int)timeDiff.TotalSeconds);
             
             if (votingResults != null)
             {
@@ -2900,9 +2924,9 @@ namespace LandeNia
                         if (votingResults.VotingData.RemainingVotingTime > 0)
                         {
                             // The elapsed time is truncated to whole seconds, so a tick 1.6 s
-                            // after the last one subtracts 1. The countdown only runs while the
-                            // remaining time is above 0, so once it reaches 0 or below it is no
-                            // longer decremented.
+                            // after the last one subtracts 1 and leaves 0.6 s for the next. The
+                            // countdown only runs while the remaining time is above 0, so once it
+                            // reaches 0 or below it is no longer decremented.
                             votingResults.VotingData.RemainingVotingTime = votingResults.VotingData.RemainingVotingTime - (int)timeDiff.TotalSeconds;
                             if (votingResults.VotingData.RemainingVotingTime > 0)
                             {
@@ -2915,8 +2939,8 @@ namespace LandeNia
                     }
                     else if (votingStopped == true)
                     {
-                        // After a stop, the remaining time (set to 0 by VotingStopped) is still
-                        // pushed to the three result screens on every tick.
+                        // A tick that arrives after a stop pushes the remaining time (set to 0 by
+                        // VotingStopped) to the three result screens.
                         indvVotingResults.UpdateRemainingVotingTime(votingResults.VotingData.RemainingVotingTime);
                         totalResults.UpdateRemainingVotingTime(votingResults);
                         groupResults.UpdateRemainingVotingTime(votingResults);
@@ -3341,11 +3365,20 @@ namespace LandeNia
 
         public void AddOrUpdateInterimResults(SMDVotingData votingIndvResults)
         {
+            if (this.InvokeRequired)
+            {
+                // The list is bound to the individual results grid, so calls from the read loop
+                // and the interim result tasks are re-posted to the UI thread, unless the window
+                // is gone.
+                if (!this.IsDisposed)
+                {
+                    this.BeginInvoke(new AddOrUpdateInterimResultsDelegate(AddOrUpdateInterimResults), new object[] { votingIndvResults });
+                }
+                return;
+            }
             /// New Row Instance for Updating Data Individual Results
             try
             {
-                // The lock is on the list itself, because this runs both on the read loop thread
-                // and on the interim result tasks.
                 lock (indvResultsDataSource)
                 {
                     if (votingIndvResults != null && votingIndvResults.IndividualResults != null && votingIndvResults.IndividualResults.Count > 0)

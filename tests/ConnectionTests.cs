@@ -85,6 +85,7 @@ namespace LandeNia.Tests
                 session.SendRaw(new byte[] { 1, 0, 0, 0, 0xFF, 0xFF, 0xFF, 0xFF, 0 });
                 Assert.True(session.ServerSeesClose());
                 Assert.True(session.WaitForLog("Exception occurred"));
+                Assert.True(ClientSession.WaitFor(() => session.Text(session.Client, "connectButton") == "Connect"));
             }
         }
 
@@ -103,6 +104,28 @@ namespace LandeNia.Tests
                 Assert.Equal("Connect", session.Text(session.Client, "connectButton"));
                 session.Click("::1", port);
                 Assert.True(session.WaitForLog("An invalid IP address was entered."));
+            }
+        }
+
+        [Fact]
+        public void AnErrorAfterTheWindowClosedIsDropped()
+        {
+            using (ClientSession session = new ClientSession(false))
+            {
+                TcpListener stopped = new TcpListener(IPAddress.Loopback, 0);
+                stopped.Start();
+                int port = ((IPEndPoint)stopped.LocalEndpoint).Port;
+                stopped.Stop();
+                // The refusal arrives after the window has closed; logging it must not bring the
+                // program down.
+                UiThread.Run(() =>
+                {
+                    ClientSession.Find<TextBox>(session.Client, "textBoxPortNumber").Text = port.ToString();
+                    ClientSession.Find<Button>(session.Client, "connectButton").PerformClick();
+                    session.Client.Close();
+                });
+                System.Threading.Thread.Sleep(1000);
+                Assert.True(UiThread.Run(() => session.Client.IsDisposed));
             }
         }
 

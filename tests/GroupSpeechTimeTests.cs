@@ -25,6 +25,13 @@ namespace LandeNia.Tests
                 System.Threading.Thread.Sleep(1500);
                 Assert.Equal("09:00", session.Rows(groups, "dgvGroupSpeechTime")[0][1]);
 
+                // A new connection starts without the groups of the old one.
+                UiThread.Run(() => ClientSession.Find<System.Windows.Forms.Button>(session.Client, "connectButton").PerformClick());
+                session.Connect();
+                session.Send("02");
+                groups = session.Open<GroupSpeechTimerForm>("radioBtnGroupSpeechTime");
+                Assert.Equal(2, session.Rows(groups, "dgvGroupSpeechTime").Count);
+
                 session.Send("25");
                 Assert.Empty(session.Rows(groups, "dgvGroupSpeechTime"));
             }

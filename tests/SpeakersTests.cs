@@ -45,10 +45,27 @@ namespace LandeNia.Tests
         }
 
         [Fact]
+        public void AParticipantUpdateKeepsAnUnlimitedSpeechTimeStill()
+        {
+            using (ClientSession session = new ClientSession())
+            {
+                session.SendXml(ClientSession.Message("10").Replace("RemainingSpeechTime=\"90\"", "RemainingSpeechTime=\"-1\""));
+                MicrophoneStatusForm speakers = session.Open<MicrophoneStatusForm>("radioBtnSpeakers");
+                session.SendXml(ClientSession.Message("03").Replace("RemainingSpeechTime=\"90\"", "RemainingSpeechTime=\"-1\"").Replace("MicrophoneActive=\"false\"", "MicrophoneActive=\"true\""));
+                Assert.True(ClientSession.WaitFor(() => session.Rows(speakers, "dgvSpeakers")[0][1] != ""));
+                string unlimited = session.Rows(speakers, "dgvSpeakers")[0][1];
+                Thread.Sleep(2500);
+                Assert.Equal(unlimited, session.Rows(speakers, "dgvSpeakers")[0][1]);
+            }
+        }
+
+        [Fact]
         public void DelegateMicrophoneOffStopsItsCountdown()
         {
             using (ClientSession session = new ClientSession())
             {
+                // A seat update without participant data changes nothing and keeps the connection.
+                session.SendXml(System.Text.RegularExpressions.Regex.Replace(ClientSession.Message("09"), "<ParticipantData [^>]*/>", ""));
                 session.Send("09", "10", "17");
                 MicrophoneStatusForm speakers = session.Open<MicrophoneStatusForm>("radioBtnSpeakers");
                 string ben = session.Rows(speakers, "dgvSpeakers")[1][1];

@@ -19,6 +19,9 @@ namespace LandeNia.Tests
                 IndividualResults results = session.Open<IndividualResults>("radioBtnIndvResults");
                 Assert.Equal("Budget 2027", session.Text(results, "lblSubject"));
                 Assert.True(ClientSession.WaitFor(() => session.Text(results, "lblTimeLimit").StartsWith("zwangsendend: 00:5")));
+                // The grid's list changes on the UI thread only.
+                bool changedOffUiThread = false;
+                UiThread.Run(() => results.indvResultsBindingSource.ListChanged += (sender, e) => changedOffUiThread |= results.InvokeRequired);
 
                 session.Send("19");
                 Assert.True(ClientSession.WaitFor(() => Rows(session, results).Length == 2));
@@ -29,6 +32,7 @@ namespace LandeNia.Tests
                 session.Send("23");
                 Assert.True(ClientSession.WaitFor(() => Rows(session, results).Length == 5));
                 AssertFinalResults(session, results);
+                Assert.False(changedOffUiThread);
 
                 // A screen opened again after the voting stopped shows the same.
                 session.Open<AgendaForm>("radioBtnAgenda");
