@@ -94,10 +94,7 @@ namespace LandeNia.Tests
         {
             using (ClientSession session = new ClientSession(false))
             {
-                TcpListener stopped = new TcpListener(IPAddress.Loopback, 0);
-                stopped.Start();
-                int port = ((IPEndPoint)stopped.LocalEndpoint).Port;
-                stopped.Stop();
+                int port = ClosedPort();
                 session.Click("127.0.0.1", port);
                 Assert.True(ClientSession.WaitFor(() => session.Log().Count == 1));
                 Assert.Contains("refused", session.Log()[0]);
@@ -112,10 +109,7 @@ namespace LandeNia.Tests
         {
             using (ClientSession session = new ClientSession(false))
             {
-                TcpListener stopped = new TcpListener(IPAddress.Loopback, 0);
-                stopped.Start();
-                int port = ((IPEndPoint)stopped.LocalEndpoint).Port;
-                stopped.Stop();
+                int port = ClosedPort();
                 // The refusal arrives after the window has closed; logging it must not bring the
                 // program down.
                 UiThread.Run(() =>
@@ -159,6 +153,18 @@ namespace LandeNia.Tests
                 Assert.True(session.WaitForLog("Connection not establishied"));
                 Assert.False(UiThread.Run(() => ClientSession.Find<RadioButton>(session.Client, "radioBtnAgenda").Checked || Application.OpenForms.OfType<AgendaForm>().Any()));
             }
+        }
+
+        /// <summary>
+        /// A loopback port on which nothing listens, so a connection to it is refused.
+        /// </summary>
+        private static int ClosedPort()
+        {
+            TcpListener stopped = new TcpListener(IPAddress.Loopback, 0);
+            stopped.Start();
+            int port = ((IPEndPoint)stopped.LocalEndpoint).Port;
+            stopped.Stop();
+            return port;
         }
     }
 }
