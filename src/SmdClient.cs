@@ -405,11 +405,10 @@ namespace LandeNia
         /// 
         private void CommunicationThreadStart()
         {
-            Socket conn = null;
             String receivedString = "";
             // The socket is IPv4 only, which is why only an IPv4 address is taken from name
             // resolution.
-            conn = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            Socket conn = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
             IPAddress ipAddress = null;
             bool ipAddressPresent = false;
             try
@@ -436,17 +435,17 @@ namespace LandeNia
                     IPEndPoint endPt = new IPEndPoint(ipAddress, portId);
                     // The shared flag is set only after Connect has either succeeded or failed, so
                     // the window never shows a connection that failed.
-                    bool connectionStatus2 = true;
+                    bool connected = true;
                     try
                     {
                         conn.Connect(endPt);
                     }
                     catch (SocketException ex)
                     {
-                        connectionStatus2 = false;
+                        connected = false;
                         DisplayString(ex.Message);
                     }
-                    connectionStatus = connectionStatus2;
+                    connectionStatus = connected;
                     if (connectionStatus)
                     {
                         // The port is saved only after a successful connection and only when it
@@ -547,7 +546,7 @@ namespace LandeNia
 
                                         /// Deserailizing XMl to an Object, Calling and Passing to Function Points
                                         /// Created : OCT-03-2019
-                                        ParticipantActivity partActivity = (ParticipantActivity)DeserializeObject<ParticipantActivity>(strbld.ToString());
+                                        ParticipantActivity partActivity = DeserializeObject<ParticipantActivity>(strbld.ToString());
 
                                         /// If Participants Updated and Particpants, Seat & ParticipantDta Objects are Not Null
                                         /// Added as a part Microphone Status : OCT-21-2019
@@ -589,7 +588,7 @@ namespace LandeNia
                                     case EnumTopic.Voting:
                                         ///Created : OCT-10-2019
                                         #region Deserialize the SmdSyncActivity for Voting
-                                        VotingActivity smdSyncActVoting = (VotingActivity)DeserializeObject<VotingActivity>(strbld.ToString());
+                                        VotingActivity smdSyncActVoting = DeserializeObject<VotingActivity>(strbld.ToString());
                                         if (smdSyncActVoting != null)
                                         {
 
@@ -843,7 +842,7 @@ namespace LandeNia
                                         #region Deserialise SmdSyncActivity for Session
                                         /// Deserailizing XMl to an Object, Calling and Passing to Function Points
                                         /// Created : OCT-10-2019
-                                        SessionActivity smdSyncActSession = (SessionActivity)DeserializeObject<SessionActivity>(strbld.ToString());
+                                        SessionActivity smdSyncActSession = DeserializeObject<SessionActivity>(strbld.ToString());
 
                                         if (smdSyncActSession != null)
                                         {
@@ -921,7 +920,7 @@ namespace LandeNia
                                     case EnumTopic.System:
                                         /// Deserailizing XMl to an Object Of System Activity
                                         /// Created : NOV-12-2019
-                                        SystemActivity systemActivity = (SystemActivity)DeserializeObject<SystemActivity>(strbld.ToString());
+                                        SystemActivity systemActivity = DeserializeObject<SystemActivity>(strbld.ToString());
 
                                         /// If a System Stopped then close the Current Connection and close the Demonstrator Screens
                                         #region System Stopped
@@ -941,7 +940,7 @@ namespace LandeNia
                                     case EnumTopic.Meeting:
                                         /// Deserailizing XMl to an Object Of Meeting Activity
                                         /// Created : OCT-21-2019
-                                        MeetingActivity meetingActivity = (MeetingActivity)DeserializeObject<MeetingActivity>(strbld.ToString());
+                                        MeetingActivity meetingActivity = DeserializeObject<MeetingActivity>(strbld.ToString());
 #region Meeting Stopped
                                         if (meetingActivity.Type == EnumActivityType.MeetingStopped)
                                         {
@@ -983,7 +982,7 @@ namespace LandeNia
                                     case EnumTopic.Seat:
                                         /// Deserailizing XMl to an Object, Calling and Passing to Function Points
                                         /// Created : OCT-21-2019
-                                        SeatActivity seatActivity = (SeatActivity)DeserializeObject<SeatActivity>(strbld.ToString());
+                                        SeatActivity seatActivity = DeserializeObject<SeatActivity>(strbld.ToString());
 #region Seat Updated
                                         if (seatActivity.Type == EnumActivityType.SeatUpdated)
                                         {
@@ -1021,16 +1020,16 @@ namespace LandeNia
                                                     // time to update.
                                                     else if (!seatActivity.Seat.SeatData.IsSpecialStation && seatActivity.Seat.Participant != null && seatActivity.Seat.Participant.ParticipantData != null)
                                                     {
-                                                        bool _isTimerStarted = false;
+                                                        bool isTimerStarted = false;
                                                         // A delegate's countdown runs only when the
                                                         // microphone is on and the speech timer is not on
                                                         // hold.
                                                         if (!seatActivity.Seat.Participant.ParticipantData.SpeechTimerOnHold && seatActivity.Seat.SeatData.MicrophoneActive)
-                                                            _isTimerStarted = true;
+                                                            isTimerStarted = true;
 
                                                         // The remaining time is passed in seconds and
                                                         // converted to milliseconds by the called method.
-                                                        UpdateMicrophoneStatusInSpeakersTable(seatActivity.Seat.Id, _isTimerStarted, seatActivity.Seat.Participant.ParticipantData.RemainingSpeechTime);
+                                                        UpdateMicrophoneStatusInSpeakersTable(seatActivity.Seat.Id, isTimerStarted, seatActivity.Seat.Participant.ParticipantData.RemainingSpeechTime);
                                                         UpdateGroupSpeechListOnSeatActivityMicOnOff(seatActivity);
                                                     }
                                                 }
@@ -1050,7 +1049,7 @@ namespace LandeNia
                                     case EnumTopic.Discussion:
                                         /// Deserailizing XMl to an Object, Calling and Passing to Function Points
                                         /// Created : OCT-21-2019
-                                        DiscussionActivity discActivity = (DiscussionActivity)DeserializeObject<DiscussionActivity>(strbld.ToString());
+                                        DiscussionActivity discActivity = DeserializeObject<DiscussionActivity>(strbld.ToString());
 
                                         /// Passing all Events of Discussion Activity: added as per the changes with new SMD Integration
                                         /// Created/Updated : OCT-21-2019
@@ -1185,11 +1184,11 @@ namespace LandeNia
             {
                 // SocketException includes the ConnectionReset raised when the peer closes
                 // mid-message.
-                DisplayString("Exception occurred: " + sockEx.StackTrace.ToString());
+                DisplayString("Exception occurred: " + sockEx.StackTrace);
             }
             catch (Exception Ex)
             {
-                DisplayString("Exception occurred: " + Ex.StackTrace.ToString());
+                DisplayString("Exception occurred: " + Ex.StackTrace);
             }
             finally
             {
@@ -1227,8 +1226,7 @@ namespace LandeNia
             // UTF8Encoding.GetBytes never writes a byte order mark, so the bytes start directly
             // with the XML text.
             UTF8Encoding encoding = new UTF8Encoding();
-            byte[] byteArray = encoding.GetBytes(pXmlString);
-            return byteArray;
+            return encoding.GetBytes(pXmlString);
         }
         #endregion
 
@@ -1261,7 +1259,7 @@ namespace LandeNia
             }
             catch (Exception ex)
             {
-                DisplayString(ex.StackTrace.ToString());
+                DisplayString(ex.StackTrace);
             }
         }
         #endregion
@@ -2113,7 +2111,6 @@ namespace LandeNia
                             {
                                 // Each participant gets its own group record. Records for a group
                                 // name already in lstGroups are merged instead of added again.
-                                tempGroup = null;
                                 tempGroup = new Groups();
                                 Speaker Spkr = new Speaker();
 
@@ -2550,7 +2547,7 @@ namespace LandeNia
             }
             catch (Exception ex)
             {
-                DisplayString(ex.StackTrace.ToString());
+                DisplayString(ex.StackTrace);
             }
         }
 
@@ -2668,7 +2665,7 @@ namespace LandeNia
             }
             catch (Exception ex)
             {
-                DisplayString("Exception occurred: " + ex.Message.ToString());
+                DisplayString("Exception occurred: " + ex.Message);
             }
         }
 
@@ -2787,8 +2784,7 @@ namespace LandeNia
 
             foreach (GroupContainer grpCont in sessionActivity.Session.Groups)
             {
-                Groups group = null;
-                group = new Groups();
+                Groups group = new Groups();
                 // Groups named "-" are not listed.
                 if (grpCont.Name != "-")
                 {
@@ -2867,7 +2863,6 @@ namespace LandeNia
             }
 
             TimeSpan timeDiff;
-            long tmp;
 
             /// Timer instance to register stopwatch hot when a speaker loses and gains access and updating its 
             /// elapsed time before changing the timestamp
@@ -2890,8 +2885,7 @@ namespace LandeNia
                     if (group.StopWatchState == STOPWATCH_STATE.STOPWATCH_RUNNING
                         && group.ActiveSpeakerCount > 0 && group.GroupSpeechTimeLimit != INFINITE_SPEECH_TIME)
                     {
-                        tmp = group.GroupSpeechTimeLimit;
-                        group.GroupSpeechTimeLimit =  tmp - (long)timeDiff.TotalMilliseconds;
+                        group.GroupSpeechTimeLimit -= (long)timeDiff.TotalMilliseconds;
                     }
                 }
             }
@@ -2962,7 +2956,6 @@ namespace LandeNia
                 return;
             }
             TimeSpan timeDiff;
-            long tmp;
 
             /// Timer instance to register stopwatch hot when a speaker loses and gains access and updating its 
             /// elapsed time before changing the timestamp
@@ -2979,17 +2972,16 @@ namespace LandeNia
             {
                 if (connectionStatus == true)
                 {
-                    foreach (Speaker spreaker in speakerList)
+                    foreach (Speaker speaker in speakerList)
                     {
                         // A row counts down only if its microphone is running, it is not a
                         // chairman or special station, it has a participant id, and it was not
                         // created with the -1000 no-limit marker. Chairman and special-station
                         // rows added by seat activity never decrease here.
-                        if (spreaker.MicrophoneActiveAndRunning.ToString() == "True" && spreaker.SeatType != "Chairman" && spreaker.IsSpecialStation != true && spreaker.ParticcipantId != 0 && spreaker.InitialRemSpeechTime != -1000)
+                        if (speaker.MicrophoneActiveAndRunning && speaker.SeatType != "Chairman" && !speaker.IsSpecialStation && speaker.ParticcipantId != 0 && speaker.InitialRemSpeechTime != -1000)
                         {
                             // To decrement the elapsed time from each speaker
-                            tmp = spreaker.RemainingSpeechTime;
-                            spreaker.RemainingSpeechTime = tmp - (long)timeDiff.TotalMilliseconds;
+                            speaker.RemainingSpeechTime -= (long)timeDiff.TotalMilliseconds;
                         }
                     }
                 }
@@ -3350,8 +3342,7 @@ namespace LandeNia
             if (this.InvokeRequired)
             {
                 // Calls from other threads are re-posted to the UI thread.
-                ClearPreviousResultsDelegate del = new ClearPreviousResultsDelegate(ClearPreviousResults);
-                this.BeginInvoke(del);
+                this.BeginInvoke(new ClearPreviousResultsDelegate(ClearPreviousResults));
                 return;
             }
             else
@@ -3390,8 +3381,7 @@ namespace LandeNia
                             /// Condition of IF ELSe to check if the compressed value for Voting and hence to Display
                             /// Changes appropriately if NOt Found "Not Voted" would be inserted in the Column
                             /// Updated on : OCT-17-2019 (New Answer Container Included)
-                            int ansId = 0;
-                            ansId = votingIndvResults.IndividualResults[i].AnswerId;
+                            int ansId = votingIndvResults.IndividualResults[i].AnswerId;
                             // The answer text is looked up by the id in the individual result. An
                             // id with no matching answer shows as "Not Voted".
                             int index = votingIndvResults.Answers.FindIndex(ansCont => ansCont.Id == ansId);
@@ -3455,8 +3445,7 @@ namespace LandeNia
             if (this.InvokeRequired)
             {
                 // Calls from other threads are re-posted to the UI thread.
-                UpdatedDataSourceForIndvResultsDelegate del = new UpdatedDataSourceForIndvResultsDelegate(UpdatedDataSourceForIndvResults);
-                this.BeginInvoke(del);
+                this.BeginInvoke(new UpdatedDataSourceForIndvResultsDelegate(UpdatedDataSourceForIndvResults));
                 return;
             }
             indvVotingResults.indvResultsBindingSource.DataSource = indvResultsDataSource;
